@@ -1,0 +1,21 @@
+/*
+ * Destroys this object on the first frame the S key is held down.
+ */
+using UnityEngine;
+
+public class ButtonX : MonoBehaviour
+{
+	private GameObject me;
+    // Start is called before the first frame update
+    void Start()
+    {
+	    
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+	    if(Input.GetKey(KeyCode.S))
+		    Destroy(gameObject);
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class Player1Life : MonoBehaviour
+{
+    private GameObject Corn;
+
+    public int Life = 3;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    public void OnTriggerEnter2D(Collider2D coll)
+    {
+        Corn = GameObject.Find("Corn2(Clone)");
+
+
+        if (coll.gameObject.name == "Corn2(Clone)")
+        {
+            Destroy(Corn);
+            Life--;
+        }
+    }
+}
