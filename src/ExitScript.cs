@@ -1,5 +1,5 @@
 /*
- * Has a mouse-up handler, run when a click is released over this collider, that does nothing.
+ * Quits the application when a click is released over this collider.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -20,5 +20,6 @@ public class ExitScript : MonoBehaviour
     }
     void OnMouseUp()
     {
+        Application.Quit();
     }
 }

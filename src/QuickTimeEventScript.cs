@@ -50,8 +50,6 @@ public class QuickTimeEventScript : MonoBehaviour
 	    {
 		    if (!Read)
 		    {
-			    // This check is a separate if, not part of the chain below, so after an up hit the
-			    // chain runs in the same frame against the next code.
 			    if (Input.GetAxisRaw("VerticalArrow") == 1 && Randoms[CurrentRandomCursor] == 1)
 			    {
 				    Read = true;
@@ -66,7 +64,7 @@ public class QuickTimeEventScript : MonoBehaviour
 				    CurrentRandomCursor++;
 			    }
 
-                if (Input.GetAxisRaw("HorizontalArrow") == 1 && Randoms[CurrentRandomCursor] == 2)
+                else if (Input.GetAxisRaw("HorizontalArrow") == 1 && Randoms[CurrentRandomCursor] == 2)
                 {
                     Read = true;
                     Debug.Log("Success2");

@@ -88,5 +88,6 @@ public class SceneSelectorManager : MonoBehaviour
     }
     public void ConnectToCredits()
     {
+        SceneManager.LoadScene("Credits");
     }
 }
