@@ -45,11 +45,6 @@ namespace UnityEngine.SceneManagement
 			if (pending is not int index)
 				return;
 			pending = null;
-			if (index < 0 || index >= scenes.Length)
-			{
-				Debug.Log("Scene couldn't be loaded: it is not in the build");
-				return;
-			}
 			foreach (var g in PlayerLoop.objects.Where(g => !g.kept).ToList())
 				PlayerLoop.Remove(g);
 			active = new Scene { name = scenes[index], buildIndex = index };
