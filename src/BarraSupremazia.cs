@@ -60,8 +60,8 @@ public class BarraSupremazia : MonoBehaviour
 			transform.position = new Vector3(spost, -8f, 0);
         }
         
-        // A tie at expiry adds a second, and this repeats until the counts differ.
-        if(timeleft<0 && contd==conts) 
+        // A tie at expiry, before a shot has fired, adds a second, and this repeats until the counts differ.
+        if(timeleft<0 && contd==conts && mandaAllow) 
 		{
 			timeleft+=1;
 		}

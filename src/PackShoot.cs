@@ -24,7 +24,7 @@ public class PackShoot : MonoBehaviour
     {
         if (coll.gameObject.tag == "Wave1")
         {
-            GameObject Sho1 = Instantiate(Shot1, GameObject.Find("CornPack").transform.position + new Vector3(4.5f, 0, 0), new Quaternion(0, 0, 0, 0));
+            GameObject Sho1 = Instantiate(Shot1, GameObject.Find("CornPack").transform.position + new Vector3(4.5f, 0, 0), Quaternion.identity);
             Sho1.GetComponent<Rigidbody2D>().velocity = Sho1.transform.TransformDirection(5, 0, 0);
 
             Destroy(coll.gameObject);
@@ -34,7 +34,7 @@ public class PackShoot : MonoBehaviour
 
         else if (coll.gameObject.tag == "Wave2")
         {
-            GameObject Sho2 = Instantiate(Shot2, GameObject.Find("CornPack").transform.position + new Vector3(-4.5f, 0, 0), new Quaternion(0, 0, 0, 0));
+            GameObject Sho2 = Instantiate(Shot2, GameObject.Find("CornPack").transform.position + new Vector3(-4.5f, 0, 0), Quaternion.identity);
             Sho2.GetComponent<Rigidbody2D>().velocity = Sho2.transform.TransformDirection(-5, 0, 0);
 
             Destroy(coll.gameObject);

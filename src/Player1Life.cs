@@ -24,7 +24,7 @@ public class Player1Life : MonoBehaviour
 
         if (coll.gameObject.name == "Corn2(Clone)")
         {
-            Destroy(Corn);
+            Destroy(coll.gameObject);
             Life--;
         }
     }

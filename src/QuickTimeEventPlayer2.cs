@@ -139,6 +139,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
             Randoms[3] = rand4;
 
             CurrentRandomCursor = 0;
+            success = 0;
 
             // Destroy only takes effect at the end of the frame, so the object is stopped and made
             // kinematic first, which keeps physics from moving it in the meantime.

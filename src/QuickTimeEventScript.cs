@@ -146,6 +146,7 @@ public class QuickTimeEventScript : MonoBehaviour
             Randoms[3] = rand4;
 
             CurrentRandomCursor = 0;
+            success = 0;
 
             // Stopped and made kinematic before Destroy, which only removes the object at the end
             // of the frame.

@@ -109,6 +109,14 @@ public class GameTests
 		Assert.True(Get<Rigidbody2D>("Bulb1").isKinematic);
 		Assert.True(Get<Rigidbody2D>("Bulb2").isKinematic);
 		Assert.Null(GameObject.Find("Wave1(Clone)"));
+
+		// Once a shot has fired, a tie reached later adds no time and the bar stays.
+		Stage();
+		Round("Vertical=1");
+		Round("VerticalDx=1");
+		Assert.True(Get<BarraSupremazia>("BarraSupremazia").timeleft < 0);
+		Assert.Equal(-7.5f, GameObject.Find("BarraSupremazia").transform.position.x);
+		Assert.True(Get<Rigidbody2D>("Bulb1").isKinematic);
 	}
 
 	[Fact]
