@@ -68,6 +68,7 @@ namespace UnityEngine
 				Remove(g);
 			doomed.Clear();
 			Time.timeScale = 1f;
+			// Twice, so that nothing is held this frame or the one before.
 			Input.Hold(new Dictionary<string, float>(), new HashSet<string>());
 			Input.Hold(new Dictionary<string, float>(), new HashSet<string>());
 			Application.Reset();
