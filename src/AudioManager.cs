@@ -1,6 +1,6 @@
 /*
  * Holds the music and effect audio sources and three clips for the Inspector, and publishes the
- * first instance to start through the static Instantiate field.
+ * first instance to start through the static Instance field.
  */
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -17,15 +17,15 @@ public class AudioManager : MonoBehaviour
 	public AudioClip SteelCollision;
 	public AudioClip LightBreak;
 
-	public static AudioManager Instantiate;
+	public static AudioManager Instance;
 	
 	// Start is called before the first frame update
 	void Start()
 	{		
 		// Later instances leave the field unchanged.
-		if( Instantiate == null )
+		if( Instance == null )
 		{
-			Instantiate = this;
+			Instance = this;
 		}	
 	}
 	// Update is called once per frame

@@ -24,14 +24,14 @@ public class SceneSelectorManager : MonoBehaviour
     
     private Scene loadedLevel;
     
-    public static SceneSelectorManager Inizialized;
+    public static SceneSelectorManager Instance;
 
     // Start is called before the first frame update
     void Start()
     {
-        if (Inizialized == null)
+        if (Instance == null)
         {
-            Inizialized = this;
+            Instance = this;
         }
         
         loadedLevel = SceneManager.GetActiveScene();

@@ -309,9 +309,9 @@ public class GameTests
 	{
 		Stage();
 		var first = Get<AudioManager>("AudioManager");
-		Assert.Same(first, AudioManager.Instantiate);
+		Assert.Same(first, AudioManager.Instance);
 		new GameObject("AudioManager2").AddComponent<AudioManager>();
 		Run("");
-		Assert.Same(first, AudioManager.Instantiate);
+		Assert.Same(first, AudioManager.Instance);
 	}
 }
