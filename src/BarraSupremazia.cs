@@ -54,7 +54,7 @@ public class BarraSupremazia : MonoBehaviour
 			// Counts start at 1 and only grow, so the ratio stays positive. For example, contd 6
 			// and conts 4 give 1.5, a percent of 0.5, and 3 * 7.5 * 0.5 = 11.25, which clamps to
 			// 7.5; equal counts center the bar.
-			rapp = Mathf.Clamp(((float)contd / (float)conts), -2f, 2f);
+			rapp = Mathf.Clamp((float)contd / conts, -2f, 2f);
 			percent = rapp - 1f;
 			spost = Mathf.Clamp(ratio * 7.5f * percent, -7.5f, 7.5f);
 			transform.position = new Vector3(spost, -8f, 0);
@@ -67,8 +67,7 @@ public class BarraSupremazia : MonoBehaviour
 		}
 	      if (timeleft< 0) 
 		{ 
- 			Vector3 posizione = transform.position;
- 			if (posizione.x>0)
+ 			if (transform.position.x>0)
 			{
 				bulb1.isKinematic=false;
  				if (mandaAllow)
@@ -95,37 +94,37 @@ public class BarraSupremazia : MonoBehaviour
 
 
 	/// <summary>
-	/// rex is 1 while the Vertical axis is fully up and -1 otherwise. Each flip of that state adds
+	/// stato is 1 while the Vertical axis is fully up and -1 otherwise. Each flip of that state adds
 	/// to conts, so one full flick adds 2.
 	/// </summary>
 	private void AnalogicoS()
     {
-        int rex = -1 ;
+        int stato = -1 ;
         
-        if (Input.GetAxisRaw("Vertical") == 1 && Input.GetAxisRaw("Vertical") != 0)
+        if (Input.GetAxisRaw("Vertical") == 1)
         {
-            rex = 1;
+            stato = 1;
         }
-        if (sinistra == -rex)
+        if (sinistra == -stato)
         {
             conts++;
         }
 
-        sinistra = rex; 
+        sinistra = stato; 
     }
     private void AnalogicoD()
     {
-        int rex = -1 ;
+        int stato = -1 ;
         
-        if (Input.GetAxisRaw("VerticalDx") == 1 && Input.GetAxisRaw("VerticalDx") != 0)
+        if (Input.GetAxisRaw("VerticalDx") == 1)
         {
-            rex = 1;
+            stato = 1;
         }
-        if (destra == -rex)
+        if (destra == -stato)
         {
             contd++;
         }
 
-        destra = rex; 
+        destra = stato; 
     }
 }
