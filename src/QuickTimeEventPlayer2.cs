@@ -48,9 +48,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
     {
 	    // anyKeyDown is true for any key or mouse button pressed this frame, so a press that
 	    // matches none of the branches below counts as a miss.
-	    bool keyPressed = Input.anyKeyDown;
-	    
-	    if( keyPressed && CurrentRandomCursor != -1 )
+	    if( Input.anyKeyDown && CurrentRandomCursor != -1 )
 	    {
 		    if (Input.GetButtonDown(UpButton) && Randoms[CurrentRandomCursor] == 1)
 		    {
@@ -61,9 +59,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
 			    if (success == 4)
 			    {
 				    Debug.Log("Sei salvo");
-				    var scene = SceneManager.GetActiveScene();
-				    
-				    SceneManager.LoadScene(scene.buildIndex);
+				    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 			    }
 		    }
             else if (Input.GetButtonDown(RightButton) && Randoms[CurrentRandomCursor] == 2)
@@ -75,9 +71,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
 			    if (success == 4)
 			    {
 				    Debug.Log("Sei salvo");
-				    var scene = SceneManager.GetActiveScene();
-				    
-				    SceneManager.LoadScene(scene.buildIndex);
+				    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 			    }
 		    }
 		    else if(Input.GetButtonDown(DownButton) && Randoms[CurrentRandomCursor] == 3)
@@ -89,9 +83,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
 			    if (success == 4)
 			    {
 				    Debug.Log("Sei salvo");
-				    var scene = SceneManager.GetActiveScene();
-				    
-				    SceneManager.LoadScene(scene.buildIndex);
+				    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 			    }
 		    }
 		    else if(Input.GetButtonDown(LeftButton) && Randoms[CurrentRandomCursor] == 4)
@@ -118,9 +110,7 @@ public class QuickTimeEventPlayer2 : MonoBehaviour
     private int RandomGenerator()
     {
 	    // Integer Random.Range excludes the upper bound, so codes run from 1 to 4.
-	    int rand = Random.Range(1, 5);
-
-	    return rand;
+	    return Random.Range(1, 5);
     }
 	void OnTriggerEnter2D( Collider2D other )
     {

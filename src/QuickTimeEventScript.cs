@@ -58,8 +58,7 @@ public class QuickTimeEventScript : MonoBehaviour
 				    if (success == 4)
 				    {
 					    Debug.Log("Sei salvo");
-					    var scene = SceneManager.GetActiveScene();
-					    SceneManager.LoadScene(scene.buildIndex);
+					    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 				    }
 				    CurrentRandomCursor++;
 			    }
@@ -72,8 +71,7 @@ public class QuickTimeEventScript : MonoBehaviour
                     if (success == 4)
                     {
 	                    Debug.Log("Sei salvo");
-	                    var scene = SceneManager.GetActiveScene();
-	                    SceneManager.LoadScene(scene.buildIndex);
+	                    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
                     }
                     CurrentRandomCursor++;
                 }
@@ -85,8 +83,7 @@ public class QuickTimeEventScript : MonoBehaviour
 				    if (success == 4)
 				    {
 					    Debug.Log("Sei salvo");
-					    var scene = SceneManager.GetActiveScene();
-					    SceneManager.LoadScene(scene.buildIndex);
+					    SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 				    }
 				    CurrentRandomCursor++;
 			    }
@@ -125,9 +122,7 @@ public class QuickTimeEventScript : MonoBehaviour
     private int RandomGenerator()
     {
 	    // Integer Random.Range excludes 5, giving codes 1 to 4.
-	    int rand = Random.Range(1, 5);
-
-	    return rand;
+	    return Random.Range(1, 5);
     }
 	void OnTriggerEnter2D( Collider2D other )
 	{
