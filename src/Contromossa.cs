@@ -36,20 +36,20 @@ public class Contromossa : MonoBehaviour
 			    {
 				    // x = 1.5 + 1.5 * i, so the default four prompts sit at 1.5, 3, 4.5 and 6 on y
 				    // = -7.
-				    var square = Instantiate(Square, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
+				    Instantiate(Square, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
 			    }
                 else if (rand == 2)
                 {                     
-                    var circle = Instantiate(Circle, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
+                    Instantiate(Circle, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
                 }
                 else if (rand == 3)
                 {
-                    var triangle = Instantiate(Triangle, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
+                    Instantiate(Triangle, new Vector3((1.5f + i *1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
                 }
                 else if (rand == 4)
                 {
 
-                    var x = Instantiate(X, new Vector3((i * 1.5f + 1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
+                    Instantiate(X, new Vector3((i * 1.5f + 1.5f), -7, 0), new Quaternion(0f, 0f, 0f, 0f));
                 }
 		    }
 		    allowspawn = false;

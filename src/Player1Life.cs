@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class Player1Life : MonoBehaviour
 {
-    private GameObject Corn;
-
     public int Life = 3;
     // Start is called before the first frame update
     void Start()
@@ -19,9 +17,6 @@ public class Player1Life : MonoBehaviour
 
     public void OnTriggerEnter2D(Collider2D coll)
     {
-        Corn = GameObject.Find("Corn2(Clone)");
-
-
         if (coll.gameObject.name == "Corn2(Clone)")
         {
             Destroy(coll.gameObject);
