@@ -5,7 +5,6 @@ using UnityEngine;
 
 public class ButtonSquare : MonoBehaviour
 {
-	private GameObject me;
 	
     // Start is called before the first frame update
     void Start()

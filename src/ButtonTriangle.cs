@@ -6,7 +6,6 @@ using UnityEngine;
 public class ButtonTriangle : MonoBehaviour
 {
 	
-	private GameObject me;
 	
     // Start is called before the first frame update
     void Start()
